@@ -1,0 +1,210 @@
+using System;
+using System.Data;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Web;
+
+internal sealed class EmptyMarker
+{
+    public EmptyMarker()
+    {
+    }
+}
+
+internal sealed class StringHolder
+{
+    private static string firstValue;
+
+    private static string secondValue;
+
+    private static string thirdValue;
+
+    public StringHolder()
+    {
+    }
+
+    static StringHolder()
+    {
+    }
+}
+
+internal struct TaggedText
+{
+    internal bool Flag;
+
+    internal string Text;
+
+    internal TaggedText(bool flag, string text)
+    {
+        this.Flag = flag;
+        this.Text = text;
+    }
+}
+
+internal struct StringPair
+{
+    private string first;
+    private string second;
+
+    internal StringPair(string first, string second)
+    {
+        this.first = first;
+        this.second = second;
+    }
+
+    internal string GetFirst()
+    {
+        return this.first;
+    }
+
+    internal string GetSecond()
+    {
+        return this.second;
+    }
+}
+
+internal sealed class KeyDerivation
+{
+    public KeyDerivation()
+    {
+    }
+
+    internal static KeyIvPair DeriveKey(System.Security.SecureString password, bool useShortKey)
+    {
+        char[] chars = SecureStringConverter.ToCharArray(password);
+        if (chars == null)
+        {
+            return null;
+        }
+        System.Text.StringBuilder ivBuilder = new System.Text.StringBuilder();
+        int i;
+        int ivPadding;
+        int j;
+        if (chars.Length > 8)
+        {
+            for (i = 0; i < 8; i++)
+            {
+                ivBuilder.Append(chars[i]);
+            }
+        }
+        else if (chars.Length < 8)
+        {
+            ivPadding = 8 - chars.Length;
+            ivBuilder.Append(chars);
+            for (j = 0; j < ivPadding; j++)
+            {
+                ivBuilder.Append(j);
+            }
+        }
+        else
+        {
+            ivBuilder.Append(chars);
+        }
+        System.Text.StringBuilder keyBuilder = new System.Text.StringBuilder();
+        int k;
+        int keyPadding;
+        int m;
+        int shortPadding;
+        int n;
+        if (!useShortKey)
+        {
+            if (chars.Length > 16)
+            {
+                for (k = 0; k < 16; k++)
+                {
+                    keyBuilder.Append(chars[k]);
+                }
+            }
+            else if (chars.Length < 16)
+            {
+                keyPadding = 16 - chars.Length;
+                for (m = 0; m < keyPadding; m++)
+                {
+                    keyBuilder.Append(m);
+                }
+            }
+            else
+            {
+                keyBuilder.Append(chars);
+            }
+        }
+        else if (chars.Length < 8)
+        {
+            shortPadding = 8 - chars.Length;
+            keyBuilder.Append(chars);
+            for (n = 0; n < shortPadding; n++)
+            {
+                keyBuilder.Append(n);
+            }
+        }
+        char[] ivChars = new char[ivBuilder.Length];
+        char[] keyChars = new char[keyBuilder.Length];
+        ivBuilder.CopyTo(0, ivChars, 0, ivBuilder.Length);
+        keyBuilder.CopyTo(0, keyChars, 0, keyBuilder.Length);
+        byte[] ivBytes = new byte[ivChars.Length * 2];
+        byte[] keyBytes = new byte[keyChars.Length * 2];
+        System.Text.Encoding.Unicode.GetBytes(ivChars, 0, ivChars.Length, ivBytes, 0);
+        System.Text.Encoding.Unicode.GetBytes(keyChars, 0, keyChars.Length, keyBytes, 0);
+        return new KeyIvPair(keyBytes, ivBytes);
+    }
+}
+
+internal sealed class CredentialPair
+{
+    private readonly string firstText;
+
+    private readonly string secondText;
+
+    public CredentialPair(string firstText, string secondText)
+    {
+        this.firstText = firstText;
+        this.secondText = secondText;
+    }
+
+    public string GetSecondText()
+    {
+        return this.secondText;
+    }
+
+    public string GetFirstText()
+    {
+        return this.firstText;
+    }
+}
+
+internal sealed class TokenHolder
+{
+    private readonly string token;
+
+    public TokenHolder(string token)
+    {
+        this.token = token;
+    }
+
+    public string GetToken()
+    {
+        return this.token;
+    }
+}
+
+internal sealed class AppSettingsResolver
+{
+    public AppSettingsResolver()
+    {
+    }
+
+    internal static string ResolveAppSetting()
+    {
+        string configuredValue = System.Configuration.ConfigurationManager.AppSettings[StringResolver.Resolve(2062944075)];
+        string result = StringResolver.Resolve(2062944058);
+        if (!string.IsNullOrEmpty(configuredValue))
+        {
+            result = string.Concat(result, StringResolver.Resolve(2062943996), configuredValue);
+        }
+        return result;
+    }
+}
