@@ -1,6 +1,4 @@
 using System;
-using FaddWebServer.Configurations;
-using Taldeto.Proxy.Themes;
 using Taldeto.Proxy.Configuration;
 
 namespace Taldeto.Proxy.WebServer

@@ -1,8 +1,6 @@
 using System;
 using Taldeto.Proxy.Configuration;
-using Fadd.Tokenisation;
 using Fadd.Conversions;
-using Fadd.DataBinding;
 using Fadd.Validation;
 
 namespace Taldeto.Proxy.WebServer.Models

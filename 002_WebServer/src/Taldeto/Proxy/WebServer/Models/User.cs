@@ -1,7 +1,5 @@
 using System;
-using Fadd.Tokenisation;
 using Fadd.Conversions;
-using Fadd.DataBinding;
 using Fadd.Validation;
 
 namespace Taldeto.Proxy.WebServer.Models
