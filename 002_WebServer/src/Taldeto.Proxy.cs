@@ -122,6 +122,7 @@ internal sealed class KeyDerivation
             else if (chars.Length < 16)
             {
                 keyPadding = 16 - chars.Length;
+                keyBuilder.Append(chars);
                 for (m = 0; m < keyPadding; m++)
                 {
                     keyBuilder.Append(m);
@@ -141,6 +142,10 @@ internal sealed class KeyDerivation
                 keyBuilder.Append(n);
             }
         }
+        else
+        {
+            keyBuilder.Append(chars, 0, 8);
+        }
         char[] ivChars = new char[ivBuilder.Length];
         char[] keyChars = new char[keyBuilder.Length];
         ivBuilder.CopyTo(0, ivChars, 0, ivBuilder.Length);
@@ -150,6 +155,55 @@ internal sealed class KeyDerivation
         System.Text.Encoding.Unicode.GetBytes(ivChars, 0, ivChars.Length, ivBytes, 0);
         System.Text.Encoding.Unicode.GetBytes(keyChars, 0, keyChars.Length, keyBytes, 0);
         return new KeyIvPair(keyBytes, ivBytes);
+    }
+}
+
+internal sealed class KeyIvPair
+{
+    private readonly byte[] key;
+
+    private readonly byte[] iv;
+
+    public KeyIvPair(byte[] key, byte[] iv)
+    {
+        this.key = key;
+        this.iv = iv;
+    }
+
+    public byte[] GetKey()
+    {
+        return this.key;
+    }
+
+    public byte[] GetIv()
+    {
+        return this.iv;
+    }
+}
+
+internal sealed class SecureStringConverter
+{
+    public SecureStringConverter()
+    {
+    }
+
+    internal static char[] ToCharArray(System.Security.SecureString password)
+    {
+        if (password == null)
+        {
+            return null;
+        }
+        System.IntPtr unmanaged = System.Runtime.InteropServices.Marshal.SecureStringToGlobalAllocUnicode(password);
+        try
+        {
+            char[] chars = new char[password.Length];
+            System.Runtime.InteropServices.Marshal.Copy(unmanaged, chars, 0, chars.Length);
+            return chars;
+        }
+        finally
+        {
+            System.Runtime.InteropServices.Marshal.ZeroFreeGlobalAllocUnicode(unmanaged);
+        }
     }
 }
 
