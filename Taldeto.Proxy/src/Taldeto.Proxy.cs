@@ -80,22 +80,19 @@ internal sealed class KeyDerivation
         {
             return null;
         }
-        System.Text.StringBuilder ivBuilder = new System.Text.StringBuilder();
-        int i;
-        int ivPadding;
-        int j;
+        StringBuilder ivBuilder = new StringBuilder();
         if (chars.Length > 8)
         {
-            for (i = 0; i < 8; i++)
+            for (int i = 0; i < 8; i++)
             {
                 ivBuilder.Append(chars[i]);
             }
         }
         else if (chars.Length < 8)
         {
-            ivPadding = 8 - chars.Length;
+            int ivPadding = 8 - chars.Length;
             ivBuilder.Append(chars);
-            for (j = 0; j < ivPadding; j++)
+            for (int j = 0; j < ivPadding; j++)
             {
                 ivBuilder.Append(j);
             }
@@ -104,26 +101,21 @@ internal sealed class KeyDerivation
         {
             ivBuilder.Append(chars);
         }
-        System.Text.StringBuilder keyBuilder = new System.Text.StringBuilder();
-        int k;
-        int keyPadding;
-        int m;
-        int shortPadding;
-        int n;
+        StringBuilder keyBuilder = new StringBuilder();
         if (!useShortKey)
         {
             if (chars.Length > 16)
             {
-                for (k = 0; k < 16; k++)
+                for (int k = 0; k < 16; k++)
                 {
                     keyBuilder.Append(chars[k]);
                 }
             }
             else if (chars.Length < 16)
             {
-                keyPadding = 16 - chars.Length;
+                int keyPadding = 16 - chars.Length;
                 keyBuilder.Append(chars);
-                for (m = 0; m < keyPadding; m++)
+                for (int m = 0; m < keyPadding; m++)
                 {
                     keyBuilder.Append(m);
                 }
@@ -135,9 +127,9 @@ internal sealed class KeyDerivation
         }
         else if (chars.Length < 8)
         {
-            shortPadding = 8 - chars.Length;
+            int shortPadding = 8 - chars.Length;
             keyBuilder.Append(chars);
-            for (n = 0; n < shortPadding; n++)
+            for (int n = 0; n < shortPadding; n++)
             {
                 keyBuilder.Append(n);
             }
@@ -152,8 +144,8 @@ internal sealed class KeyDerivation
         keyBuilder.CopyTo(0, keyChars, 0, keyBuilder.Length);
         byte[] ivBytes = new byte[ivChars.Length * 2];
         byte[] keyBytes = new byte[keyChars.Length * 2];
-        System.Text.Encoding.Unicode.GetBytes(ivChars, 0, ivChars.Length, ivBytes, 0);
-        System.Text.Encoding.Unicode.GetBytes(keyChars, 0, keyChars.Length, keyBytes, 0);
+        Encoding.Unicode.GetBytes(ivChars, 0, ivChars.Length, ivBytes, 0);
+        Encoding.Unicode.GetBytes(keyChars, 0, keyChars.Length, keyBytes, 0);
         return new KeyIvPair(keyBytes, ivBytes);
     }
 }
